@@ -139,8 +139,17 @@ namespace RenleNor
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                // Button2 gets no Click handler, so pressing Desktop does nothing.
+                EventHandler ButtonEventHandler = Button2_Click;
+                if (_Button2 != null)
+                {
+                    _Button2.Click -= ButtonEventHandler;
+                }
+
                 _Button2 = value;
+                if (_Button2 != null)
+                {
+                    _Button2.Click += ButtonEventHandler;
+                }
             }
         }
 
@@ -153,6 +162,12 @@ namespace RenleNor
         {
             // Form4 is reached through MyProject.Forms, which hands back one shared instance, so
             // pressing the button again shows that same window rather than opening a second one.
+            MyProject.Forms.Form4.Show();
+        }
+
+        private void Button2_Click(object sender, EventArgs e)
+        {
+            MyProject.Forms.Form4.ShowFolder(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             MyProject.Forms.Form4.Show();
         }
     }

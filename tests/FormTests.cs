@@ -73,6 +73,7 @@ namespace RenleNor.Tests
         {
             string desktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
             string file = Path.Combine(desktop, "RenleNor.Tests." + Guid.NewGuid());
+            bool made = !Directory.Exists(desktop);
             Directory.CreateDirectory(desktop);
             File.WriteAllText(file, "");
             try
@@ -88,6 +89,8 @@ namespace RenleNor.Tests
             finally
             {
                 File.Delete(file);
+                if (made)
+                    Directory.Delete(desktop);
             }
         }
     }

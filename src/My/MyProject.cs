@@ -19,7 +19,3 @@ namespace RenleNor.My
         }
     }
 }
-
-namespace RenleNor.My.Resources
-{
-}
